@@ -10,14 +10,14 @@ namespace IlkProje
             Type t = i.GetType();
             Console.WriteLine(t.ToString());
             // Name lookup without assembly qualification searches only this assembly and mscorlib.
-            Type dblType1 = Type.GetType("System.Int32");
-            Console.WriteLine(dblType1);
+            Type intType = Type.GetType("System.Int32");
+            Console.WriteLine(intType);
             // Third argument makes the name match ignore case; second false returns null instead
             // of throwing when not found.
-            Type dblType = Type.GetType("garaj.araba",false,true);
-            Console.WriteLine(dblType.ToString());
-            Type dblType2 = Type.GetType("Garaj.Araba+RotBalans");
-            Console.WriteLine(dblType2);
+            Type arabaType = Type.GetType("garaj.araba",false,true);
+            Console.WriteLine(arabaType.ToString());
+            Type rotBalansType = Type.GetType("Garaj.Araba+RotBalans");
+            Console.WriteLine(rotBalansType);
             Type type = typeof(Garaj.Araba);
             Console.WriteLine(type);
             Console.ReadLine();
