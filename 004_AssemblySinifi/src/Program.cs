@@ -31,9 +31,9 @@ namespace AssemblySinifi
             Console.WriteLine("***Yüklenen Assembly Üyeleri Hakkında Bilgi Edinmek***");
             // This second Load runs outside the try, so if the library cannot be found the
             // exception here ends the program.
-            Assembly sinifog = Assembly.Load("Garaj");
+            Assembly yuklenenAssembly = Assembly.Load("Garaj");
 
-            foreach (Type item in sinifog.GetTypes())
+            foreach (Type item in yuklenenAssembly.GetTypes())
             {
                 PropertyInfo[] pi = item.GetProperties(); //tüm özellikleri alıyoruz. Bunları aşağıdaki foreach ile de yazdırıyoruz.
                 foreach (PropertyInfo info in pi)
@@ -51,7 +51,7 @@ namespace AssemblySinifi
                         Console.WriteLine("\n***Private SaseNo değerinin değiştirilmesi***\n");
                         // CreateInstance needs a public parameterless constructor and returns null
                         // if the type name does not match.
-                        Garaj.Araba araba = (Garaj.Araba)sinifog.CreateInstance("Garaj.Araba");
+                        Garaj.Araba araba = (Garaj.Araba)yuklenenAssembly.CreateInstance("Garaj.Araba");
                         Console.WriteLine("{0} şimdiki değeri {1}", info.Name, info.GetValue(araba));
                         Console.WriteLine("Değer değiştiriliyor");
                         // SetValue throws ArgumentException unless the field's type accepts a
