@@ -27,7 +27,7 @@ namespace ApplicationDomainSinifi
             
 
             
-            // Unloading stops every thread in the area and drops its assemblies; the yeniAD
+            // Unloading stops every thread in the domain and drops its assemblies; the yeniAD
             // reference stays non-null but points at a dead domain.
             AppDomain.Unload(yeniAD);
 
